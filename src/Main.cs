@@ -578,6 +578,8 @@ namespace MnSUtility
             WinApi.UnregisterHotKey(this.Handle, 102);
             WinApi.UnregisterHotKey(this.Handle, 103);
 
+            // Mono's NotifyIcon.Dispose leaves Visible set, and its finalizer then blocks the exit.
+            this.SysTray.Visible = false;
             base.Dispose();
         }
 
