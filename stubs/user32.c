@@ -5,7 +5,8 @@
  * - RegisterHotKey / UnregisterHotKey grab the key on the root window, on a display connection of
  *   this library's own that one thread reads; a grabbed key press is posted to the registered
  *   window as WM_HOTKEY, the way Mono's WinForms posts messages (a ClientMessage of type
- *   "_SWF_PostMessageAtom").
+ *   "_SWF_PostMessageAtom"). Print Screen (VK_SNAPSHOT), the key Main registers, is the one key
+ *   mapped; another fails to register.
  * - GetForegroundWindow / GetActiveWindow: the top-level window that has the input focus;
  *   GetWindowRect: its bounds in screen coordinates.
  * - mouse_event: button presses and releases through XTest.
