@@ -55,12 +55,14 @@ namespace MnSUtility
         }
 
         /// <summary>
-        /// Closing the window never ends the program. The close is cancelled, the form hides and
-        /// the tray icon appears. The Print Screen hotkeys are registered here, so they are active
-        /// only once the form has gone to the tray. The real exit path is tsmiExit_Click.
+        /// Closing the window ends the program only at Windows shutdown or logoff. Otherwise the
+        /// close is cancelled, the form hides and the tray icon appears. The Print Screen hotkeys
+        /// are registered here, so they are active only once the form has gone to the tray. The real exit path is tsmiExit_Click.
         /// </summary>
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.WindowsShutDown)
+                return;
             e.Cancel = true;
             this.Hide();
             this.SysTray.Visible = true;
@@ -250,9 +252,10 @@ namespace MnSUtility
         {
             if (filename != "")
             {
+                TextReader sr = null;
                 try
                 {
-                    TextReader sr = new StreamReader(filename);
+                    sr = new StreamReader(filename);
                     for (String line = sr.ReadLine(); line != null && line != ""; line = sr.ReadLine())
                     {
                         // The whole line is lowercased, so command names are case-insensitive.
@@ -362,9 +365,9 @@ namespace MnSUtility
                             case "ssactive":
                                 if (options.Length == 2)
                                 {
-                                    // This macro command captures GetActiveWindow. The Screen shot
-                                    // button and menu use GetForegroundWindow instead.
-                                    WinApi.CaptureWindowToFile(WinApi.GetActiveWindow(), options[1], ImageFormat.Png);
+                                    // The user's window, as for the Screen shot button and menu:
+                                    // this program's own window is hidden while a macro runs.
+                                    WinApi.CaptureWindowToFile(WinApi.GetForegroundWindow(), options[1], ImageFormat.Png);
                                 }
                                 else if (options.Length == 3)
                                 {
@@ -374,7 +377,7 @@ namespace MnSUtility
                                     {
                                         n = 5;
                                     }
-                                    WinApi.CaptureWindowToFile(WinApi.GetActiveWindow(), options[2], Preview.formats[n - 1]);
+                                    WinApi.CaptureWindowToFile(WinApi.GetForegroundWindow(), options[2], Preview.formats[n - 1]);
                                 }
                                 break;
                             case "ssclipb":
@@ -413,7 +416,7 @@ namespace MnSUtility
                             case "cbactive":
                                 if (options.Length == 1)
                                 {
-                                    Image img = WinApi.CaptureWindow(WinApi.GetActiveWindow());
+                                    Image img = WinApi.CaptureWindow(WinApi.GetForegroundWindow());
                                     Clipboard.SetImage(img);
                                 }
                                 break;
@@ -421,11 +424,15 @@ namespace MnSUtility
                                 break;
                         }
                     }
-                    sr.Close();
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                }
+                finally
+                {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -568,9 +575,9 @@ namespace MnSUtility
             this.SysTray.Visible = false;
         }
         /// <summary>
-        /// This is the only way out, because Main_FormClosing always cancels the close. The hotkeys
-        /// are unregistered with the same ids they were registered under, before the form is
-        /// disposed.
+        /// This is the user's only way out, because Main_FormClosing cancels every close but the
+        /// system's shutdown. The hotkeys are unregistered with the same ids they were registered
+        /// under, before the form is disposed.
         /// </summary>
         private void tsmiExit_Click(object sender, EventArgs e)
         {
