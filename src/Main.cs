@@ -57,7 +57,8 @@ namespace MnSUtility
         /// <summary>
         /// Closing the window ends the program only at Windows shutdown or logoff. Otherwise the
         /// close is cancelled, the form hides and the tray icon appears. The Print Screen hotkeys
-        /// are registered here, so they are active only once the form has gone to the tray. The real exit path is tsmiExit_Click.
+        /// are registered here, so they are active only once the form has gone to the tray. The
+        /// real exit path is tsmiExit_Click.
         /// </summary>
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
