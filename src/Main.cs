@@ -410,15 +410,13 @@ namespace MnSUtility
                             case "cbfull":
                                 if (options.Length == 1)
                                 {
-                                    Image img = WinApi.CaptureScreen();
-                                    Clipboard.SetImage(img);
+                                    Clipboard.SetImage(WinApi.CaptureScreen());
                                 }
                                 break;
                             case "cbactive":
                                 if (options.Length == 1)
                                 {
-                                    Image img = WinApi.CaptureWindow(WinApi.GetForegroundWindow());
-                                    Clipboard.SetImage(img);
+                                    Clipboard.SetImage(WinApi.CaptureWindow(WinApi.GetForegroundWindow()));
                                 }
                                 break;
                             default:
@@ -604,9 +602,7 @@ namespace MnSUtility
 
             if (m.Msg == WinApi.WM_HOTKEY)
             {
-                IntPtr id = m.WParam;
-
-                switch (id.ToInt32())
+                switch (m.WParam.ToInt32())
                 {
                     case 101:
                         {
