@@ -13,8 +13,8 @@ using NUnit.Framework;
 namespace MnSUtility.Tests
 {
     /// <summary>
-    /// The jobs, through Main as the program joins it, under Xvfb (1024x768) with the user32
-    /// stand-in from stubs/. Modal dialogs are answered from a timer that ticks inside their
+    /// What the program does, through Main as Program starts it, under Xvfb (1024x768) with the
+    /// user32 stand-in from stubs/. Modal dialogs are answered from a timer that ticks inside their
     /// message loop; xdotool plays the user's mouse and keys.
     /// </summary>
     [TestFixture]
